@@ -78,7 +78,7 @@ namespace TELTEVAN {
 			string[] strings;
 			strings = Directory.GetFiles(path, searchPattern);			
 			for (int i=0; i < strings.Length;++i)
-				strings[i] = strings[i].Remove(0, path.Length);
+				strings[i] = Path.GetRelativePath(path, strings[i]);
 			return strings;
 		}
 		/// <summary>

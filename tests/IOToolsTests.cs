@@ -57,6 +57,7 @@ namespace TELTEVAN {
 		public void GetsFilesNoDirCutsThePath()
 		{
 			Assert.Equal(new[] { "a.txt" }, IOTools.GetsFilesNoDir(root + Path.DirectorySeparatorChar, "*.txt"));
+			Assert.Equal(new[] { "a.txt" }, IOTools.GetsFilesNoDir(root, "*.txt"));
 		}
 		[Fact]
 		public void FileSizeGivesLength()
