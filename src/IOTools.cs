@@ -8,9 +8,9 @@ namespace TELTEVAN {
 		#region Public Function(s)
 		public static string[] GetFiles(string path)
 		{
-			ArrayList a = new ArrayList();
-			getFiles(path,ref a);
-			return (string[])a.ToArray(typeof(string));
+			ArrayList files = new ArrayList();
+			getFiles(path,ref files);
+			return (string[])files.ToArray(typeof(string));
 		}
 		private static void getFiles(string path,ref ArrayList files)
 		{
