@@ -75,8 +75,7 @@ namespace TELTEVAN {
 		/// </summary>
 		public static string[] GetsFilesNoDir(string path, string searchPattern)
 		{
-			string[] strings;
-			strings = Directory.GetFiles(path, searchPattern);			
+			string[] strings = Directory.GetFiles(path, searchPattern);
 			for (int i=0; i < strings.Length;++i)
 				strings[i] = Path.GetRelativePath(path, strings[i]);
 			return strings;
@@ -86,8 +85,7 @@ namespace TELTEVAN {
 		/// </summary>
 		public static long FileSize(string FilePath)
 		{
-			FileInfo finfo = new FileInfo(FilePath);
-			return finfo.Length;
+			return new FileInfo(FilePath).Length;
 		}
 		#endregion	
     }
