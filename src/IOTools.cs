@@ -71,7 +71,7 @@ namespace TELTEVAN {
 			foreach (string i in Directory.GetFiles(path,searchPattern)) File.Delete(i);
 		}
 		/// <summary>
-		/// GetFiles(, output without the path
+		/// GetFiles, output without the path
 		/// </summary>
 		public static string[] GetsFilesNoDir(string path, string searchPattern)
 		{
